@@ -3,7 +3,7 @@ using Torritix.Enterprise.Client.Framework.Contract.ClientAnnunciator;
 
 namespace Torritix.Enterprise.Client.Framework.Link
 {
-    internal static class Torritix_Enterprise_Client_Framework_Contract_ClientAnnunciator_ClientDescriptor
+    internal static class ClientDescriptorExtensions
     {
         /// <summary>
         /// Gives a pipe URI whose host is localhost and whose path is the descriptor GUID in "D"
